@@ -133,9 +133,8 @@ namespace AltenativeRoute
 
                 string wkFile = ofd.FileName;
                 // This strips the file name off the full path so the next dialog opens in the same
-                // folder. IndexOf finds the first occurrence, so a folder whose name contains the
-                // file name would cut the path short.
-                string wkPath = wkFile.Substring( 0, wkFile.IndexOf( new System.IO.DirectoryInfo( ofd.FileName ).Name, 0 ) + 1 - 1 );
+                // folder.
+                string wkPath = wkFile.Substring( 0, wkFile.LastIndexOf( new System.IO.DirectoryInfo( ofd.FileName ).Name ) + 1 - 1 );
 
                 ofd.InitialDirectory = wkPath;
 
@@ -561,7 +560,7 @@ namespace AltenativeRoute
                 Application.DoEvents();
 
                 string wkFile = sfd.FileName;
-                string wkPath = wkFile.Substring( 0, wkFile.IndexOf( new System.IO.DirectoryInfo( sfd.FileName ).Name, 0 ) + 1 - 1 );
+                string wkPath = wkFile.Substring( 0, wkFile.LastIndexOf( new System.IO.DirectoryInfo( sfd.FileName ).Name ) + 1 - 1 );
                 sfd.InitialDirectory = wkPath;
 
                 System.IO.StreamWriter sw = new System.IO.StreamWriter( wkFile, false, Encoding.GetEncoding( "shift_jis" ) );
