@@ -55,9 +55,8 @@ namespace AltenativeRoute
             if( way == true ){
                 for( int i = arcCnt / 2, j = 0; j < i; j++ ){
                     // Collapses the interleaved layout (forward at even index 2k, reverse at 2k+1)
-                    // back to forward links: (j - 1)*2 + 2 equals 2j, so only the even slots are
-                    // kept.
-                    inNet[j] = inNet[(j - 1)*2 + 2];
+                    // back to forward links: only the even slots are kept.
+                    inNet[j] = inNet[j * 2];
                 }
                 arcCnt = arcCnt / 2;
             }else{
