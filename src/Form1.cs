@@ -133,7 +133,7 @@ namespace AltenativeRoute
                 string wkFile = ofd.FileName;
                 // This strips the file name off the full path so the next dialog opens in the same
                 // folder.
-                string wkPath = wkFile.Substring( 0, wkFile.LastIndexOf( new System.IO.DirectoryInfo( ofd.FileName ).Name ) + 1 - 1 );
+                string wkPath = wkFile.Substring( 0, wkFile.LastIndexOf( new System.IO.DirectoryInfo( ofd.FileName ).Name ) );
 
                 ofd.InitialDirectory = wkPath;
 
@@ -559,7 +559,7 @@ namespace AltenativeRoute
                 Application.DoEvents();
 
                 string wkFile = sfd.FileName;
-                string wkPath = wkFile.Substring( 0, wkFile.LastIndexOf( new System.IO.DirectoryInfo( sfd.FileName ).Name ) + 1 - 1 );
+                string wkPath = wkFile.Substring( 0, wkFile.LastIndexOf( new System.IO.DirectoryInfo( sfd.FileName ).Name ) );
                 sfd.InitialDirectory = wkPath;
 
                 System.IO.StreamWriter sw = new System.IO.StreamWriter( wkFile, false, Encoding.GetEncoding( "shift_jis" ) );
