@@ -442,7 +442,7 @@ namespace AltenativeRoute
 
             // The route before the cuts uses every grid row, whether cut or not. A RouteCnt of 0
             // or less means no route was found.
-            SR.RouteFind( ref oFrom, ref oTo, ref oDist, (Int64)arcCnt, false, cmbFrom.Items[cmbFrom.SelectedIndex].ToString(), cmbTo.Items[cmbTo.SelectedIndex].ToString(), ref Route, ref RouteCnt, ref tDist );
+            SR.RouteFind( ref oFrom, ref oTo, ref oDist, arcCnt, false, cmbFrom.Items[cmbFrom.SelectedIndex].ToString(), cmbTo.Items[cmbTo.SelectedIndex].ToString(), ref Route, ref RouteCnt, ref tDist );
 
             if( RouteCnt <= 0 ){
                 this.Cursor = Cursors.Default;
@@ -484,7 +484,7 @@ namespace AltenativeRoute
                 cDist[i] = afterCut[i].dist;
             }
 
-            SR.RouteFind( ref cFrom, ref cTo, ref cDist, (Int64)aftrerCutCnt, false, cmbFrom.Items[cmbFrom.SelectedIndex].ToString(), cmbTo.Items[cmbTo.SelectedIndex].ToString(), ref RouteC, ref RouteCntC, ref tDistC );
+            SR.RouteFind( ref cFrom, ref cTo, ref cDist, aftrerCutCnt, false, cmbFrom.Items[cmbFrom.SelectedIndex].ToString(), cmbTo.Items[cmbTo.SelectedIndex].ToString(), ref RouteC, ref RouteCntC, ref tDistC );
 
             if( RouteCntC <= 0 ){
                 this.Cursor = Cursors.Default;
@@ -525,7 +525,7 @@ namespace AltenativeRoute
                 }
                 // The upper bound is compared as Int64, so a value above Int32.MaxValue is
                 // rejected here and never reaches the Int32.Parse in the loader.
-                if( Int64.Parse( inTxt ) > (Int64)maxValue ){
+                if( Int64.Parse( inTxt ) > maxValue ){
                     return false;
                 }
                 if( Int64.Parse( inTxt ) < minValue ){
