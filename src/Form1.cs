@@ -6,7 +6,7 @@ namespace AltenativeRoute
 {
     public partial class Form1 : Form
     {
-        private const int iMax = 2147483647;
+        private const int iMax = Int32.MaxValue;
 
         struct netStruct
         {
