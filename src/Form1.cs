@@ -30,7 +30,7 @@ namespace AltenativeRoute
         private Int32[] cutArc;
         private Int32 cutCnt;
         private netStruct[] afterCut;
-        private Int32 aftrerCutCnt;
+        private Int32 afterCutCnt;
 
         private String[] Route;
         private Int64 RouteCnt;
@@ -372,7 +372,7 @@ namespace AltenativeRoute
             // If every link is cut, this array has length 0 and the endpoint check below reports
             // that the destination cannot be reached.
             afterCut = new netStruct[arcCnt - cutCnt];
-            aftrerCutCnt = 0;
+            afterCutCnt = 0;
 
             for( Int32 i = 0; i < arcCnt; i++ ){
                 bool find = false;
@@ -384,11 +384,11 @@ namespace AltenativeRoute
                     }
                 }
                 if( find == false ){
-                    aftrerCutCnt++;
-                    afterCut[aftrerCutCnt-1].fNode = dGV.Rows[i].Cells[0].Value.ToString().Trim();
-                    afterCut[aftrerCutCnt-1].tNode = dGV.Rows[i].Cells[1].Value.ToString().Trim();
-                    afterCut[aftrerCutCnt-1].dist  = Int32.Parse( dGV.Rows[i].Cells[2].Value.ToString().Trim() );
-                    afterCut[aftrerCutCnt-1].cut   = false;
+                    afterCutCnt++;
+                    afterCut[afterCutCnt-1].fNode = dGV.Rows[i].Cells[0].Value.ToString().Trim();
+                    afterCut[afterCutCnt-1].tNode = dGV.Rows[i].Cells[1].Value.ToString().Trim();
+                    afterCut[afterCutCnt-1].dist  = Int32.Parse( dGV.Rows[i].Cells[2].Value.ToString().Trim() );
+                    afterCut[afterCutCnt-1].cut   = false;
                 }
             }
 
@@ -397,7 +397,7 @@ namespace AltenativeRoute
 
             // This is only a quick check that both endpoints still appear on some remaining link.
             // Reachability itself is decided by the second RouteFind call.
-            for( Int32 i = 0; i < aftrerCutCnt; i++ ){
+            for( Int32 i = 0; i < afterCutCnt; i++ ){
                 if( fromExist == false && (string)cmbFrom.Items[cmbFrom.SelectedIndex] == afterCut[i].fNode ) fromExist = true;
                 if( toExist   == false && (string)cmbTo.Items[cmbTo.SelectedIndex]     == afterCut[i].fNode ) toExist   = true;
                 if( fromExist == false && (string)cmbFrom.Items[cmbFrom.SelectedIndex] == afterCut[i].tNode ) fromExist = true;
@@ -466,25 +466,25 @@ namespace AltenativeRoute
             textODist.Text = tDist.ToString();
 
             String[] cFrom = null;
-            cFrom = new String[aftrerCutCnt];
+            cFrom = new String[afterCutCnt];
             String[] cTo = null;
-            cTo = new String[aftrerCutCnt];
+            cTo = new String[afterCutCnt];
             Int64[] cDist = null;
-            // cDist is sized by arcCnt, while cFrom and cTo use aftrerCutCnt. Only the first
-            // aftrerCutCnt entries are filled, and RouteFind is given that count.
+            // cDist is sized by arcCnt, while cFrom and cTo use afterCutCnt. Only the first
+            // afterCutCnt entries are filled, and RouteFind is given that count.
             cDist = new Int64[arcCnt];
 
             RouteC = null;
             RouteCntC = 0;
             tDistC = 0;
 
-            for( Int32 i = 0; i < aftrerCutCnt; i++ ){
+            for( Int32 i = 0; i < afterCutCnt; i++ ){
                 cFrom[i] = afterCut[i].fNode;
                 cTo[i]   = afterCut[i].tNode;
                 cDist[i] = afterCut[i].dist;
             }
 
-            SR.RouteFind( ref cFrom, ref cTo, ref cDist, aftrerCutCnt, false, cmbFrom.Items[cmbFrom.SelectedIndex].ToString(), cmbTo.Items[cmbTo.SelectedIndex].ToString(), ref RouteC, ref RouteCntC, ref tDistC );
+            SR.RouteFind( ref cFrom, ref cTo, ref cDist, afterCutCnt, false, cmbFrom.Items[cmbFrom.SelectedIndex].ToString(), cmbTo.Items[cmbTo.SelectedIndex].ToString(), ref RouteC, ref RouteCntC, ref tDistC );
 
             if( RouteCntC <= 0 ){
                 this.Cursor = Cursors.Default;
